@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, each pressing keys from a new game as the example does.
+// One test a job that the game offers, each pressing keys from a new game as the example does.
 using UnityEngine;
 using Xunit;
 using static UnityEngine.KeyCode;
